@@ -9,9 +9,7 @@ public class Animar1 : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Player one uses the arrow keys here while Movimiento1 gives WASD to esJugador1; each
-		// instance must be set up to match.
-		if(esJugador1){
+		if(!esJugador1){
 			//SALTO
 			if(!pies.GetComponent<Salto1>().pisando){
 				animation.CrossFade("Salto");

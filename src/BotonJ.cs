@@ -14,9 +14,8 @@ public class BotonJ : MonoBehaviour {
 	}
 	
 	void FixedUpdate() {
-		// This runs opposite to Boton: while pressed, objects head to inicial, and otherwise they
-		// head to final.
-		if(mover){
+		// As in Boton: while pressed, objects head to final, and otherwise back to inicial.
+		if(!mover){
 			// inicial[i] and final[i] must be assigned for every objeto[i], and the 0.1 per-step
 			// approach matches Boton.
 			for(int i = 0;i < objeto.Length;i++){

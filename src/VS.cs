@@ -21,7 +21,7 @@ public class VS : MonoBehaviour {
 		GUI.skin = piel;
 		//VICTORIA
 		if(vidas1 < 1 || vidas2 < 1){
-			// Freezes play on victory; the menu load does not reset timeScale itself.
+			// Freezes play on victory; the click sets timeScale back to 1 before loading the menu.
 			Time.timeScale = 0;
 			GUI.DrawTexture(new Rect(0 , 0 , Screen.width , Screen.height), victoria);
 			if(vidas1 < 1){
@@ -32,6 +32,7 @@ public class VS : MonoBehaviour {
 				GUI.Box(new Rect(0 , Screen.height / 4 , Screen.width , Screen.height * 0.2f), ("Jugador 1"));
 				}
 			if(Input.GetMouseButtonDown(0)){
+				Time.timeScale = 1;
 				Application.LoadLevel("Menu");
 				}
 			}else{
