@@ -18,12 +18,12 @@ while (!Engine.QuitRequested && (linea = Console.ReadLine()) != null) {
 		continue;
 	string orden = partes[0].ToLowerInvariant();
 	string[] nombres = orden == "toca" || orden == "suelta" || orden == "ver" ? partes.Skip(1).ToArray() : new string[0];
-	string falta = nombres.FirstOrDefault(n => GameObject.Find(n) == null);
-	if (falta != null) {
-		Console.WriteLine("No hay ningún objeto activo llamado " + falta);
+	GameObject[] objetos = nombres.Select(GameObject.Find).ToArray();
+	int falta = Array.IndexOf(objetos, null);
+	if (falta >= 0) {
+		Console.WriteLine("No hay ningún objeto activo llamado " + nombres[falta]);
 		continue;
 	}
-	GameObject[] objetos = nombres.Select(GameObject.Find).ToArray();
 	if (orden == "clic")
 		Engine.Click(float.Parse(partes[1]), float.Parse(partes[2]));
 	else if (orden == "toca")

@@ -71,8 +71,8 @@ namespace UnityEngine {
 			Send("Start");
 			if (Time.timeScale > 0) {
 				Send("FixedUpdate");
-				foreach (GameObject o in objects.Where(o => o.activeInHierarchy && o.GetComponent<Rigidbody>() != null))
-					o.transform.position = Transform.Sum(o.transform.position, o.GetComponent<Rigidbody>().velocity, 0.02f);
+				foreach (Rigidbody r in objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Rigidbody>()).Where(r => r != null))
+					r.transform.position = Transform.Sum(r.transform.position, r.velocity, 0.02f);
 				foreach (Contact c in contacts.ToArray()) {
 					string message = c.ending ? "OnTriggerExit" : c.entered ? "OnTriggerStay" : "OnTriggerEnter";
 					Send(c.a, message, c.b.GetComponent<Collider>());
