@@ -17,13 +17,13 @@ public class CrearMundo : MonoBehaviour {
 					int puede = Random.Range(0,5);
 					if(puede == 0 || puede == 1){
 						GameObject temporal = Instantiate(parte1, new Vector3(i,0,j), Quaternion.identity) as GameObject;
-						int randRot = Random.Range(0,2);
-						temporal.GetComponent<Cubo>().altura = randRot;
+						int randAltura = Random.Range(0,2);
+						temporal.GetComponent<Cubo>().altura = randAltura;
 						temporal.tag = "Mover";
 					}else if(puede == 2 || puede == 3){
 						GameObject temporal = Instantiate(parte2, new Vector3(i,0,j), Quaternion.identity) as GameObject;
-						int randRot = Random.Range(0,2);
-						temporal.GetComponent<Cubo>().altura = randRot;
+						int randAltura = Random.Range(0,2);
+						temporal.GetComponent<Cubo>().altura = randAltura;
 						temporal.tag = "Mover";
 					}else{
 						GameObject temporal = Instantiate(parte1, new Vector3(i,0,j), Quaternion.identity) as GameObject;
@@ -97,8 +97,8 @@ public class CrearMundo : MonoBehaviour {
 				foreach (GameObject obj in GameObject.FindGameObjectsWithTag ("Mover")){
 					int puede = Random.Range(0,5);
 					if(puede < 4){
-						int randObj = Random.Range(0,2);
-						obj.GetComponent<Cubo>().altura = randObj;
+						int randAltura = Random.Range(0,2);
+						obj.GetComponent<Cubo>().altura = randAltura;
 					}else{
 						obj.GetComponent<Cubo>().altura = 20;
 					}

@@ -15,10 +15,7 @@ public class DistanciaCamara : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {		
-		Transform posPJ1 = PJ1.transform;
-		Transform posPJ2 = PJ2.transform;
-		
-		PuntoMedio.transform.position = calcPuntoMedio(posPJ1,posPJ2);
+		PuntoMedio.transform.position = calcPuntoMedio(PJ1.transform,PJ2.transform);
 	}
 	
 	Vector3 calcPuntoMedio(Transform PJ1, Transform PJ2){
