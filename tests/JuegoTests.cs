@@ -1,10 +1,10 @@
-// One test for each job of the game, each played in the scene where the game has that job, as
-// example/ builds it, through the stand-in engine's frames, keys, clicks and contacts.
+// The game's tests: each plays one part of the game in its scene, as example/ builds it, through
+// the stand-in engine's frames, keys, clicks and contacts.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class Trabajos {
+public class JuegoTests {
 
 	static void Cargar(string escena, int nivel = 1) {
 		Escenas.nivel = nivel;
@@ -95,19 +95,19 @@ public class Trabajos {
 	[Fact]
 	public void Movimiento_walks_jumps_on_ground_only_and_falls_off_it() {
 		Cargar("Tutorial");
-		float nivel2 = Lugar("PJ2").y;
+		float altura2 = Lugar("PJ2").y;
 		Engine.Play(50, KeyCode.D, KeyCode.W, KeyCode.LeftArrow, KeyCode.DownArrow);
 		Assert.Equal(0.3, Lugar("PJ1").x, 2);
 		Assert.Equal(0.3, Lugar("PJ1").z, 2);
 		Assert.Equal(1.7, Lugar("PJ2").x, 2);
 		Assert.Equal(-0.3, Lugar("PJ2").z, 2);
-		Assert.Equal(nivel2, Lugar("PJ2").y);
+		Assert.Equal(altura2, Lugar("PJ2").y);
 		Engine.Play(10, KeyCode.Space);
 		Assert.True(Lugar("PJ1").y > 0.5f);
 		Engine.Release(Find("Pies1"), Find("Piso"));
 		Engine.Release(Find("Pies2"), Find("Piso"));
 		Engine.Play(60);
-		Assert.Equal(nivel2 - 59 * 0.06, Lugar("PJ2").y, 2);
+		Assert.Equal(altura2 - 59 * 0.06, Lugar("PJ2").y, 2);
 		float y0 = Lugar("PJ1").y;
 		Engine.Play(5, KeyCode.Space);
 		float y1 = Lugar("PJ1").y;
